@@ -16,8 +16,8 @@ public static class Example
         {
             if (line == "NextFloor")
                 rig.NextFloor();
-            else
-                Enum.TryParse(line, out Input.pressedKey);
+            else if (Enum.IsDefined(typeof(KeyCode), line))
+                Input.pressedKey = Enum.Parse<KeyCode>(line);
             for (int frame = 0; frame < 50; frame++)
             {
                 rig.SendMessage("Update");

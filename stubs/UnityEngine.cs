@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: only what src/ calls and what a host needs to drive the scripts.
+// Stand-in for the Unity engine: what src/ calls and what a host needs to drive it.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
